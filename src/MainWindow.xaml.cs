@@ -200,6 +200,7 @@ namespace mojkalkulator
                 // The result becomes the first operand. Digits typed afterwards are appended to
                 // it, and an operator continues the calculation from it.
                 liczba1 = wynik.ToString();
+                czyJestJuzKropka = liczba1.Contains(".");
             }
             else
             {
