@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -77,6 +78,11 @@ namespace mojkalkulator
                         // result in liczba1, so the new operator applies to that result, e.g. 2+3-
                         // gives liczba1 "5" with znak "-".
                         wynik();
+                        // A division by 0 has cleared the calculator, and it stays cleared.
+                        if (czyMaDalejDoklejacLiczby == true && liczba1 == "")
+                        {
+                            return;
+                        }
                         znak = tekstPrzycisk;
                         czyJestJuzZnak = false;
                         czyMaDalejDoklejacLiczby = false;
@@ -148,8 +154,9 @@ namespace mojkalkulator
             double l1, l2; //sa 2 liczby
 
             // Empty or null operands fail TryParse, so pressing "=" before both numbers are
-            // entered only shows the warning and leaves the state unchanged.
-            if (double.TryParse(liczba1, out l1) && double.TryParse(liczba2, out l2))
+            // entered only shows the warning and leaves the state unchanged. The operands are
+            // typed with the "." button, so they are parsed with the invariant culture.
+            if (double.TryParse(liczba1, NumberStyles.Float, CultureInfo.InvariantCulture, out l1) && double.TryParse(liczba2, NumberStyles.Float, CultureInfo.InvariantCulture, out l2))
             {
                 double wynik = 0;
 
@@ -199,7 +206,7 @@ namespace mojkalkulator
                 czyJestJuzZnak = true;
                 // The result becomes the first operand. Digits typed afterwards are appended to
                 // it, and an operator continues the calculation from it.
-                liczba1 = wynik.ToString();
+                liczba1 = wynik.ToString(CultureInfo.InvariantCulture);
                 czyJestJuzKropka = liczba1.Contains(".");
             }
             else
