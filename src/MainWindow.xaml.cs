@@ -8,7 +8,7 @@ namespace mojkalkulator
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    public partial class MainWindow : System.Windows.Window
+    public partial class MainWindow : Window
     {
         /// <summary>
         /// The operands are kept as the typed text and only parsed to double when evaluated.
@@ -39,7 +39,7 @@ namespace mojkalkulator
         /// </summary>
         private void licz(object sender, RoutedEventArgs e)
         {
-            System.Windows.Controls.Button przycisk = sender as System.Windows.Controls.Button;
+            Button przycisk = sender as Button;
          
 
             if (przycisk != null)
